@@ -1,0 +1,94 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ThumbnailExporterX.Tests
+{
+	public class DialogTests : DialogTest
+	{
+		[Fact]
+		public void StartShowsDefaultsAndEnablesWriteReportOnlyWhenAllIsFilled()
+		{
+			string before = DateTime.Now.ToString("yyyyMMdd_HHmm");
+			Open();
+			string after = DateTime.Now.ToString("yyyyMMdd_HHmm");
+
+			CheckedListBox fields = Dialog.checkedListBox1;
+			Assert.Equal(25, fields.Items.Count);
+			Assert.Equal(25, fields.CheckedItems.Count);
+			Assert.True(Get<CheckBox>("checkBoxAll").Checked);
+			Assert.True(Get<CheckBox>("checkBoxOpenReport").Checked);
+			Assert.Contains(Get<TextBox>("textBoxFileName").Text, new[] { "ThumbnailReport_" + before, "ThumbnailReport_" + after });
+
+			Button process = Get<Button>("buttonProcess");
+			Assert.False(process.Enabled);
+			Get<TextBox>("textBoxFileName").Text = "";
+			Get<TextBox>("textBoxSource").Text = Temp;
+			Get<TextBox>("textBoxTarget").Text = Temp;
+			Assert.False(process.Enabled);
+			Get<TextBox>("textBoxFileName").Text = "Report";
+			Assert.True(process.Enabled);
+		}
+
+		[Fact]
+		public void OpenExplorerPutsTheChosenFolderIntoTheTextBox()
+		{
+			Open();
+			Get<TextBox>("textBoxTarget").Text = Temp;
+			bool shown = false;
+			Timer accept = new Timer { Interval = 200 };
+			accept.Tick += delegate
+			{
+				Form browser = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != Dialog);
+				if (browser != null)
+				{
+					accept.Stop();
+					shown = true;
+					((Button)browser.AcceptButton).PerformClick();
+				}
+			};
+			accept.Start();
+			Click("buttonExplorerTwo");
+			accept.Stop();
+			Assert.True(shown);
+			Assert.Equal(Temp, Get<TextBox>("textBoxTarget").Text);
+		}
+
+		[Fact]
+		public void ClosingSavesTheSettingsAndTheNextStartRestoresThem()
+		{
+			Open();
+			Get<TextBox>("textBoxSource").Text = "/sim/objects";
+			Get<TextBox>("textBoxTarget").Text = "/reports";
+			Tick("checkBoxAI", true);
+			Tick("checkBoxTable", true);
+			Tick("checkBoxOpenReport", false);
+			Dialog.checkedListBox1.SetItemChecked(3, false);
+			Click("buttonClose");
+			Assert.True(File.Exists(ConfigFile));
+
+			Open();
+			Assert.Equal("/sim/objects", Get<TextBox>("textBoxSource").Text);
+			Assert.Equal("/reports", Get<TextBox>("textBoxTarget").Text);
+			Assert.True(Get<CheckBox>("checkBoxAI").Checked);
+			Assert.True(Get<CheckBox>("checkBoxTable").Checked);
+			Assert.False(Get<CheckBox>("checkBoxOpenReport").Checked);
+			Assert.False(Get<CheckBox>("checkBoxIgnoreDuplicates").Checked);
+			Assert.False(Dialog.checkedListBox1.GetItemChecked(3));
+			Assert.Equal(24, Dialog.checkedListBox1.CheckedItems.Count);
+			Assert.False(Get<CheckBox>("checkBoxAll").Checked);
+			Assert.True(Get<Button>("buttonProcess").Enabled);
+			Dialog.Dispose();
+
+			// a file of another version is discarded
+			File.WriteAllText(ConfigFile, File.ReadAllText(ConfigFile).Replace("<version>" + MainDialog.APPVERSION + "<", "<version>101<"));
+			Open();
+			Assert.False(File.Exists(ConfigFile));
+			Assert.Equal("", Get<TextBox>("textBoxSource").Text);
+			Assert.False(Get<CheckBox>("checkBoxAI").Checked);
+			Assert.Equal(25, Dialog.checkedListBox1.CheckedItems.Count);
+		}
+	}
+}
