@@ -31,7 +31,7 @@ namespace ThumbnailExporterX
             {
                 return false;
             }
-            return File.Exists(aircraftdir.FullName + Path.DirectorySeparatorChar + "panel." + panelName + Path.DirectorySeparatorChar + "panel.cfg");
+            return File.Exists(aircraftdir.FullName + Path.DirectorySeparatorChar + "panel" + (panelName.Length > 0 ? "." + panelName : "") + Path.DirectorySeparatorChar + "panel.cfg");
         }
 
         public bool hasTextureDirectory()
@@ -75,7 +75,7 @@ namespace ThumbnailExporterX
             if(textureDirectory == null)
             {
                 textureDirectory = aircraftdir.FullName + Path.DirectorySeparatorChar + "texture";
-                if (textureName.Length > 0)
+                if (textureName != null && textureName.Length > 0)
                 {
                     textureDirectory += "." + textureName;
                 }
