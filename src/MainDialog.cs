@@ -228,7 +228,12 @@ namespace ThumbnailExporterX
 					
 			if (checkBoxOpenReport.Checked)
 			{
-				System.Diagnostics.Process.Start(saveFile);
+				// Mono cannot shell-execute a document, hand it to the desktop's opener
+				if (Environment.OSVersion.Platform == PlatformID.Unix) {
+					System.Diagnostics.Process.Start("xdg-open", "\""+saveFile+"\"");
+				} else {
+					System.Diagnostics.Process.Start(saveFile);
+				}
 			}
 		}
 		

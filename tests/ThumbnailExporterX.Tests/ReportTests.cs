@@ -1,4 +1,7 @@
+using System;
+using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using Xunit;
 
 namespace ThumbnailExporterX.Tests
@@ -132,6 +135,28 @@ namespace ThumbnailExporterX.Tests
 			Assert.Equal(1, Count(html));
 
 			Assert.Equal(0, Count(WriteReport("Missing", Path.Combine(Temp, "nowhere"))));
+		}
+
+		[Fact]
+		public void OpenReportWhenCompleteHandsTheReportToTheDesktopsOpener()
+		{
+			WriteCessna();
+			string opened = Path.Combine(Temp, "opened"), browser = Path.Combine(Temp, "browser");
+			File.WriteAllText(browser, "#!/bin/sh\necho \"$1\" > " + opened + "\n");
+			Process.Start("chmod", "+x " + browser).WaitForExit();
+			// xdg-open then finds no desktop handler nor mailcap rule, and falls back to $BROWSER
+			Environment.SetEnvironmentVariable("XDG_DATA_DIRS", Temp);
+			Environment.SetEnvironmentVariable("MAILCAPS", Path.Combine(Temp, "mailcap"));
+			Environment.SetEnvironmentVariable("BROWSER", browser);
+			Open();
+			Fill("Report");
+			Tick("checkBoxOpenReport", true);
+			Click("buttonProcess");
+			for (int i = 0; i < 100 && (!File.Exists(opened) || new FileInfo(opened).Length == 0); i++)
+			{
+				Thread.Sleep(100);
+			}
+			Assert.Equal(Output("Report.html"), File.ReadAllText(opened).Trim());
 		}
 	}
 }
