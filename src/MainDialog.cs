@@ -595,7 +595,7 @@ namespace ThumbnailExporterX
 		void buttonDown_Click(object sender, EventArgs e)
 		{			
 			int i = checkedListBox1.SelectedIndex;
-			if (i < checkedListBox1.Items.Count-1)
+			if (i >= 0 && i < checkedListBox1.Items.Count-1)
 			{
 				object s = checkedListBox1.Items[i];
 				bool selected = checkedListBox1.GetItemChecked(i);

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -89,6 +90,37 @@ namespace ThumbnailExporterX.Tests
 			Assert.Equal("", Get<TextBox>("textBoxSource").Text);
 			Assert.False(Get<CheckBox>("checkBoxAI").Checked);
 			Assert.Equal(25, Dialog.checkedListBox1.CheckedItems.Count);
+		}
+
+		[Fact]
+		public void TicksAndOrderOfTheFieldsReachTheReport()
+		{
+			Write("Airplanes/C172/aircraft.cfg", "[fltsim.0]\nui_type=C172\nmodel=m\nsim=s\ntitle=t\ndescription=d\npanel=\ntexture=\n");
+			Write("Airplanes/C172/panel/panel.cfg");
+			Write("Airplanes/C172/texture/thumbnail.jpg");
+			Open();
+			CheckedListBox fields = Dialog.checkedListBox1;
+			Click("buttonDown");
+			Assert.Equal("title", fields.Items[0]);
+
+			fields.SelectedIndex = 1;
+			Click("buttonUp");
+			fields.SelectedIndex = 2;
+			Click("buttonDown");
+			Assert.Equal(new object[] { "description", "title", "model", "sim" }, fields.Items.Cast<object>().Take(4));
+			fields.SetItemChecked(fields.Items.IndexOf("ui_type"), false);
+			string html = WriteReport();
+			int description = html.IndexOf("description=d"), title = html.IndexOf("title=t"), model = html.IndexOf("model=m"), sim = html.IndexOf("sim=s");
+			Assert.True(0 < description && description < title && title < model && model < sim);
+			Assert.DoesNotContain("ui_type", html);
+
+			// a click on "All" unticks every field, the next one ticks them all
+			CheckBox all = Get<CheckBox>("checkBoxAll");
+			MethodInfo click = typeof(CheckBox).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+			click.Invoke(all, new object[] { EventArgs.Empty });
+			Assert.Empty(fields.CheckedItems);
+			click.Invoke(all, new object[] { EventArgs.Empty });
+			Assert.Equal(25, fields.CheckedItems.Count);
 		}
 	}
 }
