@@ -67,6 +67,8 @@ namespace ThumbnailExporterX.Tests
 			Tick("checkBoxTable", true);
 			Tick("checkBoxOpenReport", false);
 			Dialog.checkedListBox1.SetItemChecked(3, false);
+			Dialog.checkedListBox1.SelectedIndex = 1;
+			Click("buttonUp");
 			Click("buttonClose");
 			Assert.True(File.Exists(ConfigFile));
 
@@ -77,6 +79,7 @@ namespace ThumbnailExporterX.Tests
 			Assert.True(Get<CheckBox>("checkBoxTable").Checked);
 			Assert.False(Get<CheckBox>("checkBoxOpenReport").Checked);
 			Assert.False(Get<CheckBox>("checkBoxIgnoreDuplicates").Checked);
+			Assert.Equal("description", Dialog.checkedListBox1.Items[0]);
 			Assert.False(Dialog.checkedListBox1.GetItemChecked(3));
 			Assert.Equal(24, Dialog.checkedListBox1.CheckedItems.Count);
 			Assert.False(Get<CheckBox>("checkBoxAll").Checked);
