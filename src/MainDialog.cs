@@ -23,7 +23,7 @@ namespace ThumbnailExporterX
 			"<!DOCTYPE HTML PUBLIC \"-//W3C//DTD HTML 4.0 Transitional//EN\">",
 			"<HTML>",
 			"<HEAD>",                                                                                             
-			"<META HTTP-EQUIV=\"CONTENT-TYPE\" CONTENT=\"text/html; charset=windows-1252\">",                        
+			"<META HTTP-EQUIV=\"CONTENT-TYPE\" CONTENT=\"text/html; charset=utf-8\">",                        
 			"<TITLE></TITLE>",                                                                                    
 			"<META NAME=\"GENERATOR\" CONTENT=\"FSX Thumbnail Exporter\">",        
 			"<META NAME=\"AUTHOR\" CONTENT=\"MELBETRA-SI\">",                    
@@ -614,9 +614,8 @@ namespace ThumbnailExporterX
 		string RenderHtml(string input) {
 					
 			String build = "";
-			byte[] b = Encoding.UTF8.GetBytes(input);
 			
-			foreach (byte bb in b) {
+			foreach (char bb in input) {
                 // drop ASCII character 194 - A-caps - appears at start of copyright sign without anythign else
 				if (bb == 194) {
 					continue;
@@ -628,9 +627,7 @@ namespace ThumbnailExporterX
 				} else if (bb == 148) {
 					build += @"""";					
 				} else {
-					byte[] b2 = new byte[1];
-					b2[0]=bb;
-					build += Encoding.UTF8.GetString(b2);	
+					build += bb;	
 				} 	
 			}
 			

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Text;
 using System.Threading;
 using Xunit;
 
@@ -36,6 +37,23 @@ namespace ThumbnailExporterX.Tests
 			Assert.Equal("red", File.ReadAllText(Output("Report_Files/C172_red.jpg")));
 			Assert.Equal(1, Count(html));
 			Assert.EndsWith("</HTML>\n", html);
+		}
+
+		[Fact]
+		public void AnsiCfgPunctuationAndAccentedFolderNamesReachTheReportWhole()
+		{
+			Write("Airplanes/Café/panel/panel.cfg");
+			Write("Airplanes/Café/texture.red/thumbnail.jpg");
+			File.WriteAllBytes(Path.Combine(Temp, "SimObjects/Airplanes/Café/aircraft.cfg"), Encoding.GetEncoding(1252).GetBytes("[fltsim.0]\ntitle=\u201CJo\u2019s\u201D \u2013 red\npanel=\ntexture=red\n"));
+			Open();
+			WriteReport();
+
+			// read as a browser does, in the charset that the report declares
+			byte[] report = File.ReadAllBytes(Output("Report.html"));
+			string charset = Encoding.ASCII.GetString(report).Split(new[] { "charset=" }, StringSplitOptions.None)[1].Split('"')[0];
+			string html = Encoding.GetEncoding(charset).GetString(report);
+			Assert.Contains("<P><B>Café</B></P>", html);
+			Assert.Contains("title=\"Jo's\" \u0096 red</BR>", html);
 		}
 
 		[Fact]
