@@ -283,7 +283,7 @@ namespace ThumbnailExporterX
 				if (File.Exists(testFile))
 				{
 					// parse for texture name
-					string[] aircraftCfg =  File.ReadAllLines(testFile, System.Text.Encoding.UTF7);
+					string[] aircraftCfg =  File.ReadAllLines(testFile, System.Text.Encoding.GetEncoding("iso-8859-1"));
                     // read comple aircraft.cfg to list
                     List<Livery> liveryDefinition = new List<Livery>();
                     Livery newDefinition = null;       

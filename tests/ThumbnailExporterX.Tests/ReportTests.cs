@@ -40,11 +40,11 @@ namespace ThumbnailExporterX.Tests
 		}
 
 		[Fact]
-		public void AnsiCfgPunctuationAndAccentedFolderNamesReachTheReportWhole()
+		public void AnsiCfgTextAndAccentedFolderNamesReachTheReportWhole()
 		{
 			Write("Airplanes/Café/panel/panel.cfg");
-			Write("Airplanes/Café/texture.red/thumbnail.jpg");
-			File.WriteAllBytes(Path.Combine(Temp, "SimObjects/Airplanes/Café/aircraft.cfg"), Encoding.GetEncoding(1252).GetBytes("[fltsim.0]\ntitle=\u201CJo\u2019s\u201D \u2013 red\npanel=\ntexture=red\n"));
+			Write("Airplanes/Café/texture.red+white/thumbnail.jpg");
+			File.WriteAllBytes(Path.Combine(Temp, "SimObjects/Airplanes/Café/aircraft.cfg"), Encoding.GetEncoding(1252).GetBytes("[fltsim.0]\ntitle=\u201CJo\u2019s\u201D \u2013 red+white\npanel=\ntexture=red+white\n"));
 			Open();
 			WriteReport();
 
@@ -53,7 +53,7 @@ namespace ThumbnailExporterX.Tests
 			string charset = Encoding.ASCII.GetString(report).Split(new[] { "charset=" }, StringSplitOptions.None)[1].Split('"')[0];
 			string html = Encoding.GetEncoding(charset).GetString(report);
 			Assert.Contains("<P><B>Café</B></P>", html);
-			Assert.Contains("title=\"Jo's\" \u0096 red</BR>", html);
+			Assert.Contains("title=\"Jo's\" \u0096 red+white</BR>", html);
 		}
 
 		[Fact]
