@@ -615,19 +615,19 @@ namespace ThumbnailExporterX
 					
 			String build = "";
 			
-			foreach (char bb in input) {
+			foreach (char character in input) {
                 // drop ASCII character 194 - A-caps - appears at start of copyright sign without anythign else
-				if (bb == 194) {
+				if (character == 194) {
 					continue;
                 // substitute ' for 146
-				} else if (bb == 146) {
+				} else if (character == 146) {
 					build += "'";
-				} else if (bb == 147) {
+				} else if (character == 147) {
 					build += @"""";					
-				} else if (bb == 148) {
+				} else if (character == 148) {
 					build += @"""";					
 				} else {
-					build += bb;	
+					build += character;	
 				} 	
 			}
 			
