@@ -431,22 +431,22 @@ namespace ThumbnailExporterX
 		                        		{	                        		
 		                        			if(x.ToLower().Trim().StartsWith(checkedListBox1.Items[li].ToString())) 
 				                       		{		                        				                        			
-				                        		string prefix = "";				                        			
+				                        		string lineItem = "";				                        			
 			                        			if (checkBoxUnderline.Checked) {
-			                        				prefix = @"<U>"+checkedListBox1.Items[li].ToString()+@"</U>"+WebUtility.HtmlEncode(x.Substring(checkedListBox1.Items[li].ToString().Length));
+			                        				lineItem = @"<U>"+checkedListBox1.Items[li].ToString()+@"</U>"+WebUtility.HtmlEncode(x.Substring(checkedListBox1.Items[li].ToString().Length));
 			                        			} else {
-			                        				prefix = WebUtility.HtmlEncode(x);
+			                        				lineItem = WebUtility.HtmlEncode(x);
 			                        			}	
 				                        		
 				                        		// render ASCII character 146, and others. yikes.
-				                        		prefix = RenderHtml(prefix);
+				                        		lineItem = RenderHtml(lineItem);
 				                        		
 				                        		if (checkBoxTable.Checked) {
 					                    			htmlReportWriter.WriteLine("<TR><TD>");
-			                        				htmlReportWriter.WriteLine(prefix);			                        			
+			                        				htmlReportWriter.WriteLine(lineItem);			                        			
 					                        		htmlReportWriter.WriteLine("</TD></TR>");
 				                        		} else {
-			                        				htmlReportWriter.WriteLine(prefix+"</BR>");			                        				
+			                        				htmlReportWriter.WriteLine(lineItem+"</BR>");			                        				
 				                        		}
 									            break;
 				                        	}
