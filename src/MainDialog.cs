@@ -492,7 +492,6 @@ namespace ThumbnailExporterX
 		 
 		bool includeInfo(string line)
 		{
-			bool result = false;
 			for (int x = 0; x < checkedListBox1.Items.Count; x++)
 			{
 				if (checkedListBox1.GetItemChecked(x) && line.ToLower().StartsWith(checkedListBox1.Items[x].ToString()))
@@ -500,7 +499,7 @@ namespace ThumbnailExporterX
 					return true;
 				}
 			}	
-			return result;
+			return false;
 		}
 		
 		// helper methods
